@@ -72,8 +72,7 @@ public class RCC_CameraConfig : MonoBehaviour {
 
         // With no remaining renderers, the default empty bounds give 0, so distance becomes 0 and
         // height 1.
-        float maxBoundsExtent = Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
-        return maxBoundsExtent;
+        return Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
 
     }
 
